@@ -1949,15 +1949,14 @@ namespace Half_an_Hour_Mobile
                     Saidai = HeartPoint[i];
                     Koibito = i;            //この子が一番好きかもしれない。
                 }
-                // This check runs inside the loop on the running sum and maximum. A Risa result
-                // from one step stands unless a later girl sets a new maximum. Example: points 3,
-                // -5, 0, 0 give Ayuyu at step 1 and Risa at step 2, and Risa stays.
-                if (Sum < 1 || Saidai < 3)
-                {
-                    Koibito = Risa;
-                }
-                EpisodeNo = 0;              //告白の行動
             }
+            // This check runs once after the loop, on the final sum and maximum, so the girls'
+            // order does not matter.
+            if (Sum < 1 || Saidai < 3)
+            {
+                Koibito = Risa;
+            }
+            EpisodeNo = 0;              //告白の行動
 
             ISharedPreferences sp;
             ISharedPreferencesEditor e;
