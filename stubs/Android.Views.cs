@@ -24,11 +24,11 @@ namespace Android.Views
 
     public class Window
     {
-        public WindowManagerFlags Flags { get; private set; }
+        WindowManagerFlags current;
 
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask)
         {
-            Flags = (Flags & ~mask) | (flags & mask);
+            current = (current & ~mask) | (flags & mask);
         }
     }
 
