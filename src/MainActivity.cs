@@ -238,6 +238,23 @@ namespace Half_an_Hour_Mobile
             {
                 AlbumSubmit();
             };
+            StartButton = FindViewById<Button>(Resource.Id.StartButton);       //スタートボタン
+            HelpButton = FindViewById<Button>(Resource.Id.HelpButton);         //ヘルプボタン
+            StartButton.Click += delegate                   //スタートボタンを押す
+            {
+                btnStart_Click();
+            };
+            HelpButton.Click += delegate                    //ヘルプボタンを押す
+            {
+                btnHelp_Click();
+            };
+            // The same field is reused for the album confirm button. The handler added in OnCreate
+            // belongs to the view found there, and this one belongs to the name-entry button.
+            AgreeButton = FindViewById<Button>(Resource.Id.NameEntryButton);                    //名前入力の決定ボタン
+            AgreeButton.Click += delegate                            //名前入力スクリーンの決定ボタン
+            {
+                btnNameEntry_Click();
+            };
 
             //クロックタイマーの設定
             timer = new System.Timers.Timer();
@@ -2990,14 +3007,6 @@ namespace Half_an_Hour_Mobile
             TitleScreen.Visibility = ViewStates.Gone;       //タイトルスクリーンを非表示にする   
             NameEntryScreen.Visibility = ViewStates.Visible;  //名前入力スクリーンを表示する   
 
-            // The same field is reused for the album confirm button. The handler added in OnCreate
-            // belongs to the view found there, and this one belongs to the name-entry button.
-            AgreeButton = FindViewById<Button>(Resource.Id.NameEntryButton);                    //名前入力の決定ボタン
-            AgreeButton.Click += delegate                            //名前入力スクリーンの決定ボタン
-            {
-                btnNameEntry_Click();
-            };
-
             ISharedPreferences sp;
             sp = GetSharedPreferences("HaH5", FileCreationMode.Private);
 
@@ -3077,17 +3086,6 @@ namespace Half_an_Hour_Mobile
 
             sttSceneCode = 0;                               // シーンは「序章」からスタート
             TargetGirl = Ayuyu;                             //初期値はあゆゆ
-
-            StartButton = FindViewById<Button>(Resource.Id.StartButton);       //スタートボタン
-            HelpButton = FindViewById<Button>(Resource.Id.HelpButton);         //ヘルプボタン
-            StartButton.Click += delegate                   //スタートボタンを押す
-            {
-                btnStart_Click();
-            };
-            HelpButton.Click += delegate                    //ヘルプボタンを押す
-            {
-                btnHelp_Click();
-            };
 
             ISharedPreferences sp;
             sp = GetSharedPreferences("HaH5", FileCreationMode.Private);

@@ -197,6 +197,8 @@ namespace Half_an_Hour_Mobile.Tests
             Assert.False(phone.Shown(Resource.Id.MainScreen));
             Assert.Equal("title", phone.Music.Track);
             Assert.Equal("おめでとう!一人クリアです!\nその調子で全員クリアを目指そう!", phone.Text(Resource.Id.txtClearStatus));
+            phone.Tap(Resource.Id.HelpButton);
+            Assert.Single(phone.Activity.StartedIntents);
         }
 
         [Fact]
