@@ -134,6 +134,9 @@ namespace Half_an_Hour_Mobile
         Random rnd;
         System.Timers.Timer timer;
         MediaPlayer mp;
+        bool ResumeTimer;                    //一時停止前にタイマーが動いていたか
+        bool ResumeMusic;                    //一時停止で止めた曲があるか
+        bool ResumeLooping;                  //その曲がループ再生か
         /// <summary>
         /// Handler made on the UI thread. Timer ticks post through it so that views are touched
         /// only on that thread.
@@ -2036,6 +2039,7 @@ namespace Half_an_Hour_Mobile
             if (mp != null) 
             { 
                 mp.Release();
+                mp = null;          //告白中は曲なし
                
             }
 
@@ -3218,14 +3222,46 @@ namespace Half_an_Hour_Mobile
         protected override void OnDestroy()
         {
             base.OnDestroy();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (ResumeTimer)
+            {
+                timer.Start();
+            }
+            // 一時停止で止めた曲を最初から鳴らし直す
+            if (ResumeMusic)
+            {
+                ResumeMusic = false;
+                if (ResumeLooping)
+                {
+                    PlayLoop(NowPlaying);
+                }
+                else
+                {
+                    Play(NowPlaying);
+                }
+            }
         }
 
         protected override void OnPause()
         {
             base.OnPause();
-            // Assumes a player exists by the time the activity pauses.
-            mp.Stop();
-            mp.Release();
+            // 裏にいる間は時間を進めない
+            ResumeTimer = timer.Enabled;
+            timer.Stop();
+            // The confession releases the player and leaves none.
+            if (mp != null)
+            {
+                ResumeMusic = mp.IsPlaying;
+                ResumeLooping = mp.Looping;
+                mp.Stop();
+                mp.Release();
+                mp = null;
+            }
         }
     }
 }

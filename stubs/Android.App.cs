@@ -31,6 +31,10 @@ namespace Android.App
         {
         }
 
+        protected virtual void OnResume()
+        {
+        }
+
         protected virtual void OnPause()
         {
         }
@@ -56,6 +60,7 @@ namespace Android.App
         }
 
         internal void PerformCreate() => OnCreate(null);
+        internal void PerformResume() => OnResume();
         internal void PerformPause() => OnPause();
         internal void PerformDestroy() => OnDestroy();
     }

@@ -41,7 +41,15 @@ namespace Android.Media
 
         public void Start() => IsPlaying = true;
 
-        public void Stop() => IsPlaying = false;
+        // Android throws IllegalStateException when a released player is stopped
+        public void Stop()
+        {
+            if (Released)
+            {
+                throw new System.InvalidOperationException("stop() called on a released MediaPlayer");
+            }
+            IsPlaying = false;
+        }
 
         public void Release()
         {

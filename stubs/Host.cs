@@ -54,8 +54,8 @@ namespace Android.App
             return label.StartsWith("@string/") ? AppResources.String(activity.Assembly, label) : label;
         }
 
-        // Creates the activity and runs OnCreate on the main looper; dataFolder null means the
-        // user's own app data folder
+        // Creates the activity and runs OnCreate, then OnResume, on the main looper; dataFolder null
+        // means the user's own app data folder
         public static Activity Launch(Type activity, string dataFolder)
         {
             return Run(() =>
@@ -64,9 +64,12 @@ namespace Android.App
                 string appData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create);
                 created.DataFolder = dataFolder ?? Path.Combine(appData, activity.Assembly.GetName().Name);
                 created.PerformCreate();
+                created.PerformResume();
                 return created;
             });
         }
+
+        public static void Resume(Activity activity) => Run(activity.PerformResume);
 
         public static void Pause(Activity activity) => Run(activity.PerformPause);
 

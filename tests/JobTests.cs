@@ -160,6 +160,10 @@ namespace Half_an_Hour_Mobile.Tests
             Assert.Equal("*", phone.Pref("Risa"));
             Assert.Equal(Resource.Drawable.n9de_h, phone.Picture);
             Assert.Null(phone.Music);
+            // Pausing with the player already released does not crash, and resuming stays silent
+            Host.Pause(phone.Activity);
+            Host.Resume(phone.Activity);
+            Assert.Null(phone.Music);
 
             phone.Tap(Resource.Id.btn1);
             Assert.Equal("そう思って校門をあとにした、その時…", phone.Text(Resource.Id.txtMain));
@@ -209,6 +213,11 @@ namespace Half_an_Hour_Mobile.Tests
             Host.Pause(phone.Activity);
             Assert.False(song.IsPlaying);
             Assert.True(song.Released);
+            // Resuming plays the song again, and the next pause stops it too
+            Host.Resume(phone.Activity);
+            Assert.Equal(("title", false), (phone.Music.Track, phone.Music.Looping));
+            Host.Pause(phone.Activity);
+            Assert.Null(phone.Music);
         }
     }
 }
