@@ -251,7 +251,7 @@ namespace Half_an_Hour_Mobile
             {
                 btnHelp_Click();
             };
-            // The same field is reused for the album confirm button. The handler added in OnCreate
+            // The same field is reused for the album confirm button. The handler added above
             // belongs to the view found there, and this one belongs to the name-entry button.
             AgreeButton = FindViewById<Button>(Resource.Id.NameEntryButton);                    //名前入力の決定ボタン
             AgreeButton.Click += delegate                            //名前入力スクリーンの決定ボタン
@@ -413,8 +413,8 @@ namespace Half_an_Hour_Mobile
                         s += "　";
                     }
 
-                    // The minute is always 30..59 here, so two digits follow "16". At 60, line 333
-                    // replaces the text.
+                    // The minute is always 30..59 here, so two digits follow "16". At 60, the
+                    // 17:00 check below replaces the text.
                     s += hahMinute;
                     txtClock.Text = s;  //時刻表示
 
@@ -731,7 +731,7 @@ namespace Half_an_Hour_Mobile
 
             mainSceneSet(Resource.Drawable.n10de_h);        //歩いてる途中の細い道
 
-            // By this point, line 572 has already left NowPlaying on the walking track.
+            // By this point, the check at the top has already left NowPlaying on the walking track.
             if (NowPlaying != Resource.Raw.idouchu)
             {
                 PlayLoop(Resource.Raw.idouchu);      //BGM
