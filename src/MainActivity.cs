@@ -910,10 +910,7 @@ namespace Half_an_Hour_Mobile
         //その場所にとどまっている時の出来事
         public void Staying()
         {
-            int t;
-            t = hahMinute;
-
-            switch (t)
+            switch (hahMinute)
             {
 
                 // Each departure checks both place and NowAppear, so it removes only the girl who
